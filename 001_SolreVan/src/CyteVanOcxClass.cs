@@ -14,6 +14,118 @@ namespace SolreVan {
     [ComImport()]
     public class CyteVanOcxClass : _DCyteVanOcx, CyteVanOcx, _DCyteVanOcxEvents_Event {
         
+        [DispId(1)]
+        public virtual extern string NameA {
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        [DispId(2)]
+        public virtual extern string Sex {
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        [DispId(3)]
+        public virtual extern string Nation {
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        [DispId(4)]
+        public virtual extern string Born {
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        [DispId(5)]
+        public virtual extern string Address {
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        [DispId(6)]
+        public virtual extern string CardNo {
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        [DispId(7)]
+        public virtual extern string Police {
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        [DispId(8)]
+        public virtual extern string UserLifeB {
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        [DispId(9)]
+        public virtual extern string UserLifeE {
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        [DispId(10)]
+        public virtual extern string PhotoName {
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        [DispId(11)]
+        public virtual extern string Base64Photo {
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        public virtual extern event _DCyteVanOcxEvents_CardInEventHandler CardIn;
+        
         /// <summary>
         /// These extern members have no managed body, and each call is dispatched to the COM
         /// object. Every DispId here must stay equal to its counterpart in _DCyteVanOcx.

@@ -14,6 +14,119 @@ namespace SolreVan {
     public interface _DCyteVanOcx {
         
         /// <summary>
+        /// The card's fields, each a BSTR that the control fills when ReadCardMsg reads a card.
+        /// </summary>
+        [DispId(1)]
+        string NameA {
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        [DispId(2)]
+        string Sex {
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        [DispId(3)]
+        string Nation {
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        [DispId(4)]
+        string Born {
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        [DispId(5)]
+        string Address {
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        [DispId(6)]
+        string CardNo {
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        [DispId(7)]
+        string Police {
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        [DispId(8)]
+        string UserLifeB {
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        [DispId(9)]
+        string UserLifeE {
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        [DispId(10)]
+        string PhotoName {
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        [DispId(11)]
+        string Base64Photo {
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        /// <summary>
         /// Every int result is passed back unchanged, and nothing here interprets it.
         /// </summary>
         [DispId(12)]
@@ -105,6 +218,27 @@ namespace SolreVan {
     
     [ComVisibleAttribute(false)]
     public delegate void _DCyteVanOcxEvents_CardInEventHandler(int State);
+    
+    /// <summary>
+    /// A CardIn handler added on the COM object is handed by the runtime to the event provider
+    /// named here, which advises a sink at the _DCyteVanOcxEvents connection point.
+    /// </summary>
+    [ComEventInterfaceAttribute(typeof(_DCyteVanOcxEvents), typeof(_DCyteVanOcxEvents_EventProvider))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
+    [ComVisibleAttribute(false)]
+    public interface _DCyteVanOcxEvents_Event {
+        
+        event _DCyteVanOcxEvents_CardInEventHandler CardIn;
+    }
+    
+    /// <summary>
+    /// new CyteVanOcx() creates CyteVanOcxClass, and the interface keeps the GUID of _DCyteVanOcx.
+    /// </summary>
+    [ComImport()]
+    [GuidAttribute("5E94CF67-4085-40D1-917A-568BDCD7FCBB")]
+    [CoClassAttribute(typeof(CyteVanOcxClass))]
+    public interface CyteVanOcx : _DCyteVanOcx, _DCyteVanOcxEvents_Event {
+    }
     
     /// <summary>
     /// One sink is created for each added handler, and each sink gets its own Advise cookie.
