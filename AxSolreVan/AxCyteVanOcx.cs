@@ -30,8 +30,7 @@ namespace AxSolreVan
 		/// </summary>
 		public virtual void CardIn(int state)
 		{
-			_DCyteVanOcxEvents_CardInEvent e = new _DCyteVanOcxEvents_CardInEvent(state);
-			parent.RaiseOnCardIn(parent, e);
+			parent.RaiseOnCardIn(parent, new _DCyteVanOcxEvents_CardInEvent(state));
 		}
 
 	}
@@ -95,7 +94,7 @@ namespace AxSolreVan
 				{
 					throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("NameA", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.NameA = (string)value;
+				ocx.NameA = value;
 			}
 		}
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -116,7 +115,7 @@ namespace AxSolreVan
 				{
 					throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Sex", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.Sex = (string)value;
+				ocx.Sex = value;
 			}
 		}
 
@@ -138,7 +137,7 @@ namespace AxSolreVan
 				{
 					throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Nation", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.Nation = (string)value;
+				ocx.Nation = value;
 			}
 		}
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -159,7 +158,7 @@ namespace AxSolreVan
 				{
 					throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Born", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.Born = (string)value;
+				ocx.Born = value;
 			}
 		}
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -180,7 +179,7 @@ namespace AxSolreVan
 				{
 					throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Address", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.Address = (string)value;
+				ocx.Address = value;
 			}
 		}
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -201,7 +200,7 @@ namespace AxSolreVan
 				{
 					throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CardNo", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.CardNo = (string)value;
+				ocx.CardNo = value;
 			}
 		}
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -222,7 +221,7 @@ namespace AxSolreVan
 				{
 					throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Police", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.Police = (string)value;
+				ocx.Police = value;
 			}
 		}
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -243,7 +242,7 @@ namespace AxSolreVan
 				{
 					throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("UserLifeB", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.UserLifeB = (string)value;
+				ocx.UserLifeB = value;
 			}
 		}
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -264,7 +263,7 @@ namespace AxSolreVan
 				{
 					throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("UserLifeE", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.UserLifeE = (string)value;
+				ocx.UserLifeE = value;
 			}
 		}
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -285,7 +284,7 @@ namespace AxSolreVan
 				{
 					throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PhotoName", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.PhotoName = (string)value;
+				ocx.PhotoName = value;
 			}
 		}
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -306,7 +305,7 @@ namespace AxSolreVan
 				{
 					throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Base64Photo", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.Base64Photo = (string)value;
+				ocx.Base64Photo = value;
 			}
 		}
 
@@ -326,8 +325,7 @@ namespace AxSolreVan
 			{
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetReadType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			int returnValue = ocx.SetReadType(iType);
-			return returnValue;
+			return ocx.SetReadType(iType);
 		}
 		/// <summary>
 		/// Field properties such as NameA and CardNo return whatever the control currently holds,
@@ -339,8 +337,7 @@ namespace AxSolreVan
 			{
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ReadCardMsg", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			int returnValue = ocx.ReadCardMsg();
-			return returnValue;
+			return ocx.ReadCardMsg();
 		}
 		public virtual int SetLoopTime(int iLoopTime)
 		{
@@ -348,8 +345,7 @@ namespace AxSolreVan
 			{
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetLoopTime", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			int returnValue = ocx.SetLoopTime(iLoopTime);
-			return returnValue;
+			return ocx.SetLoopTime(iLoopTime);
 		}
 		/// <summary>
 		/// Also registered as the about-box delegate; throws if invoked before the control is
@@ -369,8 +365,7 @@ namespace AxSolreVan
 			{
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetPhotoPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			int returnValue = ocx.SetPhotoPath(iType, cPath);
-			return returnValue;
+			return ocx.SetPhotoPath(iType, cPath);
 		}
 		public virtual int SetPhotoType(int iType)
 		{
@@ -378,8 +373,7 @@ namespace AxSolreVan
 			{
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetPhotoType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			int returnValue = ocx.SetPhotoType(iType);
-			return returnValue;
+			return ocx.SetPhotoType(iType);
 		}
 		public virtual int SetPhotoName(int iType)
 		{
@@ -387,8 +381,7 @@ namespace AxSolreVan
 			{
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetPhotoName", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			int returnValue = ocx.SetPhotoName(iType);
-			return returnValue;
+			return ocx.SetPhotoName(iType);
 		}
 		public virtual int SetSexType(int iType)
 		{
@@ -396,8 +389,7 @@ namespace AxSolreVan
 			{
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetSexType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			int returnValue = ocx.SetSexType(iType);
-			return returnValue;
+			return ocx.SetSexType(iType);
 		}
 		public virtual int SetNationType(int iType)
 		{
@@ -405,8 +397,7 @@ namespace AxSolreVan
 			{
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetNationType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			int returnValue = ocx.SetNationType(iType);
-			return returnValue;
+			return ocx.SetNationType(iType);
 		}
 		public virtual int SetBornType(int iType)
 		{
@@ -414,8 +405,7 @@ namespace AxSolreVan
 			{
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetBornType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			int returnValue = ocx.SetBornType(iType);
-			return returnValue;
+			return ocx.SetBornType(iType);
 		}
 		public virtual int SetUserLifeBType(int iType)
 		{
@@ -423,8 +413,7 @@ namespace AxSolreVan
 			{
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetUserLifeBType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			int returnValue = ocx.SetUserLifeBType(iType);
-			return returnValue;
+			return ocx.SetUserLifeBType(iType);
 		}
 		public virtual int SetUserLifeEType(int iType, int iOption)
 		{
@@ -432,8 +421,7 @@ namespace AxSolreVan
 			{
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetUserLifeEType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			int returnValue = ocx.SetUserLifeEType(iType, iOption);
-			return returnValue;
+			return ocx.SetUserLifeEType(iType, iOption);
 		}
 		public virtual int FindReader()
 		{
@@ -441,8 +429,7 @@ namespace AxSolreVan
 			{
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("FindReader", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			int returnValue = ocx.FindReader();
-			return returnValue;
+			return ocx.FindReader();
 		}
 		public virtual string GetSAMID()
 		{
@@ -450,8 +437,7 @@ namespace AxSolreVan
 			{
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSAMID", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string returnValue = ocx.GetSAMID();
-			return returnValue;
+			return ocx.GetSAMID();
 		}
 		/// <summary>
 		/// Create a sink to listen for events.
@@ -465,7 +451,7 @@ namespace AxSolreVan
 				// Create a cookie that connects our event multicaster class with the activeX control.
 				cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(ocx, eventMulticaster, typeof(SolreVan._DCyteVanOcxEvents));
 			}
-			catch (Exception E)
+			catch (Exception)
 			{
 			}
 		}
@@ -482,7 +468,7 @@ namespace AxSolreVan
 				// connected.
 				cookie.Disconnect();
 			}
-			catch (Exception E)
+			catch (Exception)
 			{
 			}
 		}
@@ -500,7 +486,7 @@ namespace AxSolreVan
 				// InvalidActiveXStateException instead of calling into the control.
 				ocx = (SolreVan._DCyteVanOcx)GetOcx();
 			}
-			catch (Exception E)
+			catch (Exception)
 			{
 			}
 		}
