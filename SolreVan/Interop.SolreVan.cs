@@ -262,9 +262,9 @@ namespace SolreVan {
         /// <summary>
         /// State is forwarded unchanged, and with no delegate set the event is dropped.
         /// </summary>
-        public void CardIn(int a) {
+        public void CardIn(int State) {
             if ((m_CardInDelegate != null)) {
-                m_CardInDelegate(a);
+                m_CardInDelegate(State);
             }
         }
     }
@@ -284,9 +284,9 @@ namespace SolreVan {
         private void Init() {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = null;
             // Interface ID of the connection point requested from the container.
-            System.Guid tmp = new System.Guid(new byte[] {0x34, 0xef, 0xd3, 0x3, 0x10, 0xd4, 0x84, 0x4c, 0xb0, 0x1d, 0x39, 0x17, 0xd5, 0xd, 0x72, 0x76});
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pConnectionPoint));
+            System.Guid riid = typeof(_DCyteVanOcxEvents).GUID;
+            m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pConnectionPoint);
+            this.m_ConnectionPoint = pConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
